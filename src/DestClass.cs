@@ -558,5 +558,7 @@ namespace BelsaLio {
         [DispId(127)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string GetShortStreetNameFromID([In()] int StreetID);
+        
+        public virtual extern event _IDestEvents_OnBelmelixEventEventHandler OnBelmelixEvent;
     }
 }

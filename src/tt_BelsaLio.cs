@@ -107,10 +107,8 @@ namespace BelsaLio {
     }
     
     /// <summary>
-    /// TypeLibType 16 marks this delegate hidden. It is only the handler shape for the
-    /// OnBelmelixEvent event.
+    /// It is only the handler shape for the OnBelmelixEvent event.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(16)]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void _IDestEvents_OnBelmelixEventEventHandler([System.Runtime.InteropServices.In()] int EventCode);
     
