@@ -107,7 +107,7 @@ namespace BelsaLio {
     }
     
     /// <summary>
-    /// It is only the handler shape for the OnBelmelixEvent event.
+    /// This delegate is only the handler shape for the OnBelmelixEvent event.
     /// </summary>
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void _IDestEvents_OnBelmelixEventEventHandler([System.Runtime.InteropServices.In()] int EventCode);
