@@ -449,9 +449,9 @@ internal sealed partial class _IDestEvents_EventProvider : _IDestEvents_Event, S
         System.Threading.Monitor.Enter(this);
         try
         {
-            // Count is read once; removal breaks right after RemoveAt, so the shrinking list never
-            // invalidates the loop bounds.
-            int tempCount = this.m_aEventSinkHelpers.Count;
+            // Count is read once, as 0 while no sink list exists; removal breaks right after
+            // RemoveAt, so the shrinking list never invalidates the loop bounds.
+            int tempCount = ((this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count);
             int iIndex = 0;
             if ((0 < tempCount))
             {

@@ -262,6 +262,7 @@ public class DestTests
         _IDestEvents_Event provider = this.Provider();
         provider.OnBelmelixEvent += this.Record;
         provider.OnBelmelixEvent -= this.Record;
+        provider.OnBelmelixEvent -= this.Record;
         Assert.Null(provider.GetType().GetField("m_ConnectionPoint", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(provider));
         Window();
         provider.OnBelmelixEvent += this.Record;
