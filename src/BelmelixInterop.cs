@@ -359,14 +359,14 @@ public sealed class _IDestEvents_SinkHelper : _IDestEvents
     public int m_dwCookie;
     
     /// <summary>
-    /// Called by the component for every navigation event; A_1 is passed through unchanged and is
-    /// not checked here.
+    /// Called by the component for every navigation event; EventCode is passed through unchanged and
+    /// is not checked here.
     /// </summary>
-    public void OnBelmelixEvent(int A_1)
+    public void OnBelmelixEvent(int EventCode)
     {
         if ((this.m_OnBelmelixEventDelegate != null))
         {
-            this.m_OnBelmelixEventDelegate(A_1);
+            this.m_OnBelmelixEventDelegate(EventCode);
         }
     }
     
@@ -416,7 +416,7 @@ internal sealed partial class _IDestEvents_EventProvider : _IDestEvents_Event, S
         this.m_aEventSinkHelpers = new System.Collections.ArrayList();
     }
     
-    public void add_OnBelmelixEvent(_IDestEvents_OnBelmelixEventEventHandler A_1)
+    public void add_OnBelmelixEvent(_IDestEvents_OnBelmelixEventEventHandler Handler)
     {
         // Locks on this instance so adding and removing cannot interleave with Init or with the
         // teardown in remove_OnBelmelixEvent.
@@ -435,7 +435,7 @@ internal sealed partial class _IDestEvents_EventProvider : _IDestEvents_Event, S
             // yields two sinks and it is called twice per event.
             this.m_ConnectionPoint.Advise(((object)(tempSinkHelper)), out tempCookie);
             tempSinkHelper.m_dwCookie = tempCookie;
-            tempSinkHelper.m_OnBelmelixEventDelegate = A_1;
+            tempSinkHelper.m_OnBelmelixEventDelegate = Handler;
             this.m_aEventSinkHelpers.Add(((object)(tempSinkHelper)));
         }
         finally
@@ -444,7 +444,7 @@ internal sealed partial class _IDestEvents_EventProvider : _IDestEvents_Event, S
         }
     }
     
-    public void remove_OnBelmelixEvent(_IDestEvents_OnBelmelixEventEventHandler A_1)
+    public void remove_OnBelmelixEvent(_IDestEvents_OnBelmelixEventEventHandler Handler)
     {
         System.Threading.Monitor.Enter(this);
         try
@@ -459,10 +459,10 @@ internal sealed partial class _IDestEvents_EventProvider : _IDestEvents_Event, S
                 {
                     _IDestEvents_SinkHelper tempSinkHelper = ((_IDestEvents_SinkHelper)(this.m_aEventSinkHelpers[iIndex]));
                     // Delegate equality, not reference identity: the first sink whose handler
-                    // equals A_1 is removed, and only that one, so a duplicate subscription needs
+                    // equals Handler is removed, and only that one, so a duplicate subscription needs
                     // a second remove.
                     if (((tempSinkHelper.m_OnBelmelixEventDelegate != null) 
-                                && tempSinkHelper.m_OnBelmelixEventDelegate.Equals(A_1)))
+                                && tempSinkHelper.m_OnBelmelixEventDelegate.Equals(Handler)))
                     {
                         // The sink leaves the list before Unadvise; if Unadvise throws, the
                         // handler is already gone from the list and the exception reaches the
@@ -493,13 +493,13 @@ internal sealed partial class _IDestEvents_EventProvider : _IDestEvents_Event, S
     }
     
     /// <summary>
-    /// A_1 must be the component object; the cast throws InvalidCastException if it does not
-    /// implement a connection point container. No connection is made until the first handler is
+    /// EventSource must be the component object; the cast throws InvalidCastException if it does
+    /// not implement a connection point container. No connection is made until the first handler is
     /// added.
     /// </summary>
-    public _IDestEvents_EventProvider(object A_1)
+    public _IDestEvents_EventProvider(object EventSource)
     {
-        this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.UCOMIConnectionPointContainer)(A_1));
+        this.m_ConnectionPointContainer = ((System.Runtime.InteropServices.UCOMIConnectionPointContainer)(EventSource));
     }
     
     public void Dispose()
