@@ -389,28 +389,9 @@ internal sealed partial class _IDestEvents_EventProvider : _IDestEvents_Event, S
     
     private void Init()
     {
-        System.Runtime.InteropServices.UCOMIConnectionPoint tempConnectionPoint = null;
-        System.Guid tempGuid = new System.Guid(new byte[] {
-                    114,
-                    197,
-                    106,
-                    203,
-                    62,
-                    73,
-                    194,
-                    69,
-                    137,
-                    161,
-                    156,
-                    110,
-                    128,
-                    249,
-                    254,
-                    80});
-        // Asks the container for the connection point of the events interface; the byte array
-        // above is that interface's GUID and must not be altered.
-        this.m_ConnectionPointContainer.FindConnectionPoint(ref tempGuid, out tempConnectionPoint);
-        this.m_ConnectionPoint = ((System.Runtime.InteropServices.UCOMIConnectionPoint)(tempConnectionPoint));
+        System.Guid tempGuid = typeof(_IDestEvents).GUID;
+        // Asks the container for the connection point of the events interface.
+        this.m_ConnectionPointContainer.FindConnectionPoint(ref tempGuid, out this.m_ConnectionPoint);
         // The sink list is created only here, so it exists exactly while a connection point is
         // held.
         this.m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -430,13 +411,11 @@ internal sealed partial class _IDestEvents_EventProvider : _IDestEvents_Event, S
                 this.Init();
             }
             _IDestEvents_SinkHelper tempSinkHelper = new _IDestEvents_SinkHelper();
-            int tempCookie = 0;
             // Each handler gets its own sink and its own Advise, so adding the same delegate twice
             // yields two sinks and it is called twice per event.
-            this.m_ConnectionPoint.Advise(((object)(tempSinkHelper)), out tempCookie);
-            tempSinkHelper.m_dwCookie = tempCookie;
+            this.m_ConnectionPoint.Advise(tempSinkHelper, out tempSinkHelper.m_dwCookie);
             tempSinkHelper.m_OnBelmelixEventDelegate = Handler;
-            this.m_aEventSinkHelpers.Add(((object)(tempSinkHelper)));
+            this.m_aEventSinkHelpers.Add(tempSinkHelper);
         }
         finally
         {
