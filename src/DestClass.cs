@@ -366,29 +366,28 @@ namespace BelsaLio {
         /// array's start address. The array must hold at least lBuffSize bytes, because that size
         /// is the only bound the callee gets. An empty array cannot be passed this way, since
         /// indexing element 0 throws before the call. lCopiedByteCount reports how many bytes were
-        /// actually written and can be less than lBuffSize. TypeLibFunc 64 is the hidden flag, so
-        /// this member is left out of type-library browsers but can still be called.
+        /// actually written and can be less than lBuffSize. The FHidden flag leaves this member out
+        /// of type-library browsers, but it can still be called.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(87)]
-        [TypeLibFunc(((short)(64)))]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         public virtual extern void CopyTargetBuffer([In()] ref byte pBuffer, [In()] int lBuffSize, out int lCopiedByteCount);
         
         /// <summary>
-        /// This is hidden in the type library, like the other members flagged 64. It is still
+        /// This is hidden in the type library, like the other members flagged FHidden. It is still
         /// callable through its DispId.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(88)]
-        [TypeLibFunc(((short)(64)))]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         public virtual extern int GetRouteETR();
         
         /// <summary>
-        /// This is hidden in the type library through flag 64. The attribute order differs here,
-        /// but that has no effect.
+        /// This is hidden in the type library through the FHidden flag as well.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [TypeLibFunc(((short)(64)))]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [DispId(89)]
         public virtual extern int GetRouteDistance();
         

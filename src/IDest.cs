@@ -243,15 +243,15 @@ namespace BelsaLio
         /// of an array at least lBuffSize bytes long; lCopiedByteCount reports how many bytes were
         /// actually written and may be less than lBuffSize.
         /// </summary>
-        [TypeLibFunc(0x40), DispId(0x57), MethodImpl(MethodImplOptions.InternalCall)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(0x57), MethodImpl(MethodImplOptions.InternalCall)]
         void CopyTargetBuffer([In] ref byte pBuffer, [In] int lBuffSize, out int lCopiedByteCount);
         /// <summary>
-        /// TypeLibFunc 0x40 marks this member as hidden in the type library, so object browsers do
+        /// FHidden marks this member as hidden in the type library, so object browsers do
         /// not list it even though it can still be called.
         /// </summary>
-        [TypeLibFunc((short)0x40), MethodImpl(MethodImplOptions.InternalCall), DispId(0x58)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall), DispId(0x58)]
         int GetRouteETR();
-        [DispId(0x59), TypeLibFunc((short)0x40), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x59), TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall)]
         int GetRouteDistance();
         /// <summary>
         /// Fills an object the caller creates through DestMotionParamInfoCreate; the create and get
