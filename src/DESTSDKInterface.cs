@@ -52,13 +52,9 @@ namespace BelsaLio
         ON_COMMANDRESULT = 21,
         ON_CLOSE_BELMELIX_PROCESS = 22,
         ON_ALERT = 23,
-        /// <summary>
-        /// The hex values continue the decimal sequence (0x18 is 24), so numbering stays contiguous
-        /// from 1 to 26.
-        /// </summary>
-        ON_DESTINATIONREACHEDEVENT = 0x18,
-        ON_SOUNDPLAY_START = 0x19,
-        ON_SOUNDPLAY_STOP = 0x1a
+        ON_DESTINATIONREACHEDEVENT = 24,
+        ON_SOUNDPLAY_START = 25,
+        ON_SOUNDPLAY_STOP = 26
     }
 
     public enum BelmelixManeuvers
@@ -81,9 +77,9 @@ namespace BelsaLio
         M_KEEP_STRAIGHT = 13,
         M_EXIT_TO_CIRCLE = 14,
         /// <summary>
-        /// 0x11 is 17; codes 15 and 16 have no name here.
+        /// Codes 15 and 16 have no name here.
         /// </summary>
-        M_DESTINATION = 0x11
+        M_DESTINATION = 17
     }
 
     [Guid("C4584D75-5808-449E-960E-AEDB6262D8F5"), ComImport, ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
